@@ -56,7 +56,7 @@ namespace Alnenex.Ikey
         {
             Site site = Site;
 
-            using (StreamWriter writer = new StreamWriter("sites\\" + site.Name + ".iki"))
+            using (StreamWriter writer = new StreamWriter(Path.Combine("sites", site.Name + ".iki")))
             {
                 writer.WriteLine(site.Address);
                 writer.WriteLine(site.Port);
@@ -74,7 +74,7 @@ namespace Alnenex.Ikey
         /// </summary>
         public void DeleteCurrent()
         {
-            File.Delete("sites\\" + _textBoxName.Text + ".iki");
+            File.Delete(Path.Combine("sites", _textBoxName.Text + ".iki"));
 
             Site = new Site();
 
@@ -107,7 +107,7 @@ namespace Alnenex.Ikey
 
             Site site = new Site();
 
-            using (StreamReader reader = new StreamReader("sites\\" + _comboBoxSites.SelectedItem.ToString() + ".iki"))
+            using (StreamReader reader = new StreamReader(Path.Combine("sites", _comboBoxSites.SelectedItem.ToString() + ".iki")))
             {
                 site.Name = _comboBoxSites.SelectedItem.ToString();
                 site.Address = reader.ReadLine();
