@@ -89,18 +89,18 @@ class Central
 				if (!line.StartsWith("KEY ")) continue;
 				string key = line.Substring(4);
 				int flag = Array.IndexOf(new string[]{ "M", "F1", "F2", "F3", "F4" }, key);
-				if (key.Length == 1 && char.IsDigit(key[0])) entry += key;
-				else if (key == "C") entry = "";
-				else if (flag >= 0)
+				if (flag >= 0)
 				{
 					flags[flag] = !flags[flag];
 					string behavior = "";
 					foreach (bool on in flags) behavior += on ? "1" : "0";
 					writer.WriteLine("BEHAVIOR " + behavior);
-					continue;
 				}
-				else continue;
-				writer.WriteLine("DISPLAY 2 " + entry);
+				else if (key == "C" || (key.Length == 1 && char.IsDigit(key[0])))
+				{
+					entry = (key == "C") ? "" : entry + key;
+					writer.WriteLine("DISPLAY 2 " + entry);
+				}
 			}
 		}
 	}

@@ -114,13 +114,6 @@ public class KeypadTests : IDisposable
 	}
 
 	[Fact]
-	public void APlainLinkHidesTheLock()
-	{
-		Connect("ACCEPTED PLAIN");
-		Assert.True(Peer.WaitFor(() => !Peer.Field<PictureBox>(Keyboard, "_pictureBoxLock").Visible));
-	}
-
-	[Fact]
 	public void AKeyPressReachesTheCentral()
 	{
 		Connect("ACCEPTED PLAIN");

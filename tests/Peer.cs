@@ -59,13 +59,15 @@ class Peer : IDisposable
 	{
 		Peer web = new Peer();
 		WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + web.Port + "/");
-		new Thread(() =>
+		Thread answer = new Thread(() =>
 		{
 			web.Accept();
 			while (web.Reader.ReadLine() != "") { }
 			web.Send("HTTP/1.0 200 OK\r", "\r");
 			web.Dispose();
-		}).Start();
+		});
+		answer.IsBackground = true;
+		answer.Start();
 		return web;
 	}
 
