@@ -55,7 +55,7 @@ class Peer : IDisposable
 	}
 
 	/// <summary>Answers the web check once with 200 OK, as a proxy on this machine.</summary>
-	public static Peer WebCheck()
+	public static void WebCheck()
 	{
 		Peer web = new Peer();
 		WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + web.Port + "/");
@@ -68,7 +68,6 @@ class Peer : IDisposable
 		});
 		answer.IsBackground = true;
 		answer.Start();
-		return web;
 	}
 
 	public static T Field<T>(object owner, string name)
