@@ -76,7 +76,6 @@ namespace Alnenex.Ikey
 			this._menuItemConfiguration.MenuItems.Add(this._menuItemSave);
 			this._menuItemConfiguration.MenuItems.Add(this._menuItemDelete);
 			this._menuItemConfiguration.Text = "Configuration";
-			this._menuItemConfiguration.Click += new System.EventHandler(this.MenuItemConnect_Clicked);
 			// _menuItemDisconnect
 			this._menuItemDisconnect.Text = "Se déconnecter";
 			this._menuItemDisconnect.Click += new System.EventHandler(this.MenuItemDisconnect_Clicked);

@@ -53,9 +53,9 @@ namespace Alnenex.Ikey
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			// BackgroundImage must be set before painting, because both branches read its size.
+			// BackgroundImage must be set before painting, because the unpressed branch reads its size.
 			if (pressed && pressedImage != null)
-				e.Graphics.DrawImage(pressedImage, new Rectangle(0, 0, Width, Height), new Rectangle(0, 0, backgroundImage.Width, backgroundImage.Height), GraphicsUnit.Pixel);
+				e.Graphics.DrawImage(pressedImage, new Rectangle(0, 0, Width, Height), new Rectangle(0, 0, pressedImage.Width, pressedImage.Height), GraphicsUnit.Pixel);
 			else
 			{
 				e.Graphics.DrawImage(backgroundImage, new Rectangle(0, 0, Width, Height), new Rectangle(0, 0, backgroundImage.Width, backgroundImage.Height), GraphicsUnit.Pixel);
@@ -70,20 +70,18 @@ namespace Alnenex.Ikey
 				switch(_arrow)
 				{
 					case "UP":
-						e.Graphics.FillPolygon(new SolidBrush(Color.White), new Point[] { new Point(middle, arrowLen), new Point(middle-arrowSize, arrowLen+arrowSize), new Point(middle+arrowSize, arrowLen+arrowSize), new Point(middle, arrowLen)});
+						e.Graphics.FillPolygon(Brushes.White, new Point[] { new Point(middle, arrowLen), new Point(middle-arrowSize, arrowLen+arrowSize), new Point(middle+arrowSize, arrowLen+arrowSize), new Point(middle, arrowLen)});
 						break;
 					case "DOWN":
-						// Uses Width for the bottom edge, so the tip sits 4 px from the bottom
-						// only when Height equals Width.
-						arrowLen = size-arrowLen;
-						e.Graphics.FillPolygon(new SolidBrush(Color.White), new Point[] { new Point(middle, arrowLen), new Point(middle-arrowSize, arrowLen-arrowSize), new Point(middle+arrowSize, arrowLen-arrowSize), new Point(middle, arrowLen)});
+						arrowLen = Height-arrowLen;
+						e.Graphics.FillPolygon(Brushes.White, new Point[] { new Point(middle, arrowLen), new Point(middle-arrowSize, arrowLen-arrowSize), new Point(middle+arrowSize, arrowLen-arrowSize), new Point(middle, arrowLen)});
 						break;
 					case "LEFT":
-						e.Graphics.FillPolygon(new SolidBrush(Color.White), new Point[] { new Point(arrowLen, middle), new Point(arrowLen+arrowSize, middle-arrowSize), new Point(arrowLen+arrowSize, middle+arrowSize), new Point(arrowLen, middle)});
+						e.Graphics.FillPolygon(Brushes.White, new Point[] { new Point(arrowLen, Height/2), new Point(arrowLen+arrowSize, Height/2-arrowSize), new Point(arrowLen+arrowSize, Height/2+arrowSize), new Point(arrowLen, Height/2)});
 						break;
 					case "RIGHT":
 						arrowLen = size-arrowLen;
-						e.Graphics.FillPolygon(new SolidBrush(Color.White), new Point[] { new Point(arrowLen, middle), new Point(arrowLen-arrowSize, middle-arrowSize), new Point(arrowLen-arrowSize, middle+arrowSize), new Point(arrowLen, middle)});
+						e.Graphics.FillPolygon(Brushes.White, new Point[] { new Point(arrowLen, Height/2), new Point(arrowLen-arrowSize, Height/2-arrowSize), new Point(arrowLen-arrowSize, Height/2+arrowSize), new Point(arrowLen, Height/2)});
 						break;
 				}
 			}
@@ -92,7 +90,8 @@ namespace Alnenex.Ikey
 			if (Text.Length>0)
 			{
 				SizeF  size = e.Graphics.MeasureString(Text, Font);
-				e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), (ClientSize.Width-size.Width)/2, (ClientSize.Height-size.Height)/2);
+				using (Brush brush = new SolidBrush(ForeColor))
+					e.Graphics.DrawString(Text, Font, brush, (ClientSize.Width-size.Width)/2, (ClientSize.Height-size.Height)/2);
 			}
 
 			

@@ -75,7 +75,9 @@ namespace Alnenex.Ikey
 			//
 			Resize+=new EventHandler(KeyboardPage_Resize);
 			//
-			Timer timer = new System.Windows.Forms.Timer();
+			// The timer belongs to components, so disposing the page stops it.
+			components = new System.ComponentModel.Container();
+			Timer timer = new System.Windows.Forms.Timer(components);
 			// Beeps twice a second while the page is visible and the device has beep switched on.
 			timer.Interval  = 500;
 			timer.Enabled = true;

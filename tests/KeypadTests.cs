@@ -75,6 +75,12 @@ public class KeypadTests : IDisposable
 		Assert.Equal("Supprimer", _form.Menu.MenuItems[0].MenuItems[1].Text);
 		Assert.Equal("Se connecter", _form.Menu.MenuItems[1].Text);
 		Assert.NotNull(_form.Icon);
+		// Opening "Configuration" only opens its submenu: no connection is tried.
+		Peer.WebCheck();
+		Field<ConfigurationPage>("_configurationPage").Site = _peer.Site();
+		_form.Menu.MenuItems[0].PerformClick();
+		Assert.Empty(_messages);
+		Assert.True(Field<ConfigurationPage>("_configurationPage").Visible);
 	}
 
 	[Fact]
