@@ -32,7 +32,7 @@ namespace Alnenex.Ikey
             this._labelAddress = new System.Windows.Forms.Label();
             this._labelPort = new System.Windows.Forms.Label();
             this._labelUser = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this._labelPassword = new System.Windows.Forms.Label();
             this._textBoxName = new System.Windows.Forms.TextBox();
             this._textBoxAddress = new System.Windows.Forms.TextBox();
             this._textBoxPort = new System.Windows.Forms.TextBox();
@@ -74,13 +74,13 @@ namespace Alnenex.Ikey
             this._labelUser.Size = new System.Drawing.Size(100, 24);
             this._labelUser.Text = "Utilisateur";
             // 
-            // label1
+            // _labelPassword
             // 
-            this.label1.ForeColor = System.Drawing.Color.White;
-            this.label1.Location = new System.Drawing.Point(10, 210);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(100, 24);
-            this.label1.Text = "Mot de passe";
+            this._labelPassword.ForeColor = System.Drawing.Color.White;
+            this._labelPassword.Location = new System.Drawing.Point(10, 210);
+            this._labelPassword.Name = "_labelPassword";
+            this._labelPassword.Size = new System.Drawing.Size(100, 24);
+            this._labelPassword.Text = "Mot de passe";
             // 
             // _textBoxName
             // 
@@ -152,7 +152,7 @@ namespace Alnenex.Ikey
             this.Controls.Add(this._textBoxPort);
             this.Controls.Add(this._textBoxAddress);
             this.Controls.Add(this._textBoxName);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this._labelPassword);
             this.Controls.Add(this._labelUser);
             this.Controls.Add(this._labelPort);
             this.Controls.Add(this._labelAddress);
@@ -169,7 +169,7 @@ namespace Alnenex.Ikey
         private System.Windows.Forms.Label _labelAddress;
         private System.Windows.Forms.Label _labelPort;
         private System.Windows.Forms.Label _labelUser;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label _labelPassword;
         private System.Windows.Forms.TextBox _textBoxName;
         private System.Windows.Forms.TextBox _textBoxAddress;
         private System.Windows.Forms.TextBox _textBoxPort;
