@@ -135,7 +135,7 @@ namespace Alnenex.Ikey
 				_ipcom = value;
 				_ipcom.DisplayChanged += new IPCom.DisplayChangedEventHandler(this.IPCom_DisplayChanged);
 				_ipcom.BehaviorChanged += new IPCom.BehaviorChangedEventHandler(this.IPCom_BehaviorChanged);
-				_ipcom.ConnectionSucceeded += new EventHandler(this.IPCcom_ConnectionSucceeded);
+				_ipcom.ConnectionSucceeded += new EventHandler(this.IPCom_ConnectionSucceeded);
 			}
 		}
 		//----------------------------------------------------------------------
@@ -234,7 +234,7 @@ namespace Alnenex.Ikey
 			BeginInvoke(displayChangedDelegate, new object[]{e.LineNumber, e.Text});
 		}
 		//----------------------------------------------------------------------
-		private void IPCcom_ConnectionSucceeded(object sender, EventArgs e)
+		private void IPCom_ConnectionSucceeded(object sender, EventArgs e)
 		{
 			ConnectionSuccessfullDelegate connectionSuccessfullDelegate = new ConnectionSuccessfullDelegate(ConnectionSuccessfull);
 			// Secure is read on the event thread when the event fires, not later when the lock is
