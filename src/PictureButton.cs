@@ -61,7 +61,6 @@ namespace Alnenex.Ikey
 				e.Graphics.DrawImage(backgroundImage, new Rectangle(0, 0, Width, Height), new Rectangle(0, 0, backgroundImage.Width, backgroundImage.Height), GraphicsUnit.Pixel);
 
 				int middle = (Width/2);
-				int size = (Width);
 				// Example: with Width 60, middle is 30 and arrowSize is 10. The UP triangle is
 				// (30,4),(20,14),(40,14).
 				int arrowSize = (Width/6);
@@ -80,7 +79,7 @@ namespace Alnenex.Ikey
 						e.Graphics.FillPolygon(Brushes.White, new Point[] { new Point(arrowLen, Height/2), new Point(arrowLen+arrowSize, Height/2-arrowSize), new Point(arrowLen+arrowSize, Height/2+arrowSize), new Point(arrowLen, Height/2)});
 						break;
 					case "RIGHT":
-						arrowLen = size-arrowLen;
+						arrowLen = Width-arrowLen;
 						e.Graphics.FillPolygon(Brushes.White, new Point[] { new Point(arrowLen, Height/2), new Point(arrowLen-arrowSize, Height/2-arrowSize), new Point(arrowLen-arrowSize, Height/2+arrowSize), new Point(arrowLen, Height/2)});
 						break;
 				}
